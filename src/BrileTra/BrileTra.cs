@@ -8,13 +8,8 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Web.Services.Description;
 
-using diCrSysPKINet;
-using diFirmaSatNet;
-using Partner_LogService_V2;
 using SelloCFDI;
 using System.Runtime.InteropServices;
-using BrileTra.AplicativoGratuito;
-using Modulo.Servicios.CFDI_IO;
 
 namespace BrileTra {
     /// <summary>

@@ -30,7 +30,6 @@ namespace PacServer
         private readonly string usuario, contrasena;
         private readonly Dictionary<string, Timbre> timbres = new Dictionary<string, Timbre>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> referencias = new Dictionary<string, string>();
-        private Thread hilo;
 
         public string NumeroCertificado = "30001000000500003456";
         public string RfcProvCertif = "SPR190613I52";
@@ -46,7 +45,7 @@ namespace PacServer
         public void Iniciar()
         {
             listener.Start();
-            hilo = new Thread(() =>
+            Thread hilo = new Thread(() =>
             {
                 while (listener.IsListening)
                 {

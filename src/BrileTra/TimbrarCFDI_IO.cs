@@ -272,8 +272,8 @@ namespace BrileTra
                 }
                 
                 // The original string is computed from the file on disk, before any seal is
-                // written. The file itself is never rewritten, and only the in-memory copy is
-                // sent.
+                // written. Only the in-memory copy is sealed and sent; the stamped result then
+                // overwrites the .xml of the same name.
                 cadenaOriginal = sel.ObtenerCadenaOriginal(rutaUno, rutaXSLT);
                 sello = sel.SellaCadena(mRutaKey, mPwdKey, cadenaOriginal);
                 sel.CertificadoBase64(mRutaCer, ref certificado);
@@ -321,6 +321,8 @@ namespace BrileTra
                     acuse = WSTimbre.ObtenerCFDI(mUser, mpwd, xmlComprobante);
                 }
 
+                mack = acuse.Xml;
+                Modulo.ConstruirArchivoTexto(rutaComprobanteXML, mack, ref this.mDescripcionError);
                 if (mGuardarLog)
                 {
                     rutaCadena = Application.StartupPath + "\\Log_RutaXmltxt";
@@ -328,8 +330,6 @@ namespace BrileTra
                     rutaComprobanteXML = Path.GetDirectoryName(rutaUno) + "\\" + Path.GetFileNameWithoutExtension(rutaUno) + ".xml";
                     rutaCadena = Application.StartupPath + "\\Log_RutaXmltxt";
                     Modulo.ConstruirArchivoTexto(rutaCadena, rutaComprobanteXML, ref this.mDescripcionError);
-                    mack = acuse.Xml;
-                    Modulo.ConstruirArchivoTexto(rutaComprobanteXML, mack, ref this.mDescripcionError);
                     rutaCadena = Application.StartupPath + "\\Log_Mack.txt";
                     Modulo.ConstruirArchivoTexto(rutaCadena, mack, ref this.mDescripcionError);
                 }
@@ -465,7 +465,7 @@ namespace BrileTra
                 rutaPfx = Path.GetDirectoryName(mRutaKey) + "\\" + Path.GetFileNameWithoutExtension(mRutaKey) + "_pfx.pem";
 
                 pfxError = Pfx.MakeFile(rutaPfx, mRutaCer, mRutaKey, mPwdKey, "", Pfx.Options.FormatPem);
-                if (File.Exists(rutaPfx))
+                if (pfxError == 0 && File.Exists(rutaPfx))
                 {
                     string dataPfx = File.ReadAllText(rutaPfx);
                     // Only the base64 body between the PEM armour lines is sent, line breaks
@@ -536,7 +536,7 @@ namespace BrileTra
                 }
                 else
                 {
-                    mDescripcionError = "No se encuentra el archivo pfx, verificar ruta y permisos " + rutaPfx;
+                    mDescripcionError = "No se pudo generar el archivo pfx (codigo " + pfxError + "), verificar ruta y permisos " + rutaPfx;
                     _log.Write(mDescripcionError, LogMessageType.Info);
                 }
             }

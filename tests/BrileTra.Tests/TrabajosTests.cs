@@ -93,18 +93,18 @@ namespace BrileTra.Tests
         public void TimbrarSinFirmaSat_ElSelloVerificaSobreLaCadenaOriginal()
         {
             string carpeta = PacFixture.CopiaDatos();
-            string entrada = Path.Combine(carpeta, "cfdi32.xml"), original = File.ReadAllText(entrada);
+            string entrada = Path.Combine(carpeta, "cfdi32.xml");
+            byte[] cadena = Encoding.UTF8.GetBytes(new SelloCFDI.SelloCFDI().ObtenerCadenaOriginal(entrada, Path.Combine(PacFixture.Carpeta, "XSLT", "cadenaoriginal_3_2.xslt")));
             TimbrarCFDI_IO timbrado = new TimbrarCFDI_IO("User=demo|pwd=demo|RutaArchivo=" + entrada + PacFixture.Credenciales(carpeta));
             timbrado.TimbrarSinFirmaSat();
 
             Assert.Equal("", timbrado.DescripcionError);
-            Assert.Equal(original, File.ReadAllText(entrada));
+            Assert.Equal(timbrado.Ack, File.ReadAllText(entrada));
             X509Certificate certificado = new X509CertificateParser().ReadCertificate(File.ReadAllBytes(Path.Combine(carpeta, "emisor.cer")));
             XmlElement raiz = Cargar(timbrado.Ack).DocumentElement;
             Assert.Equal(Convert.ToBase64String(certificado.GetEncoded()), raiz.GetAttribute("certificado"));
             var verificador = SignerUtilities.GetSigner("SHA256withRSA");
             verificador.Init(false, certificado.GetPublicKey());
-            byte[] cadena = Encoding.UTF8.GetBytes(new SelloCFDI.SelloCFDI().ObtenerCadenaOriginal(entrada, Path.Combine(PacFixture.Carpeta, "XSLT", "cadenaoriginal_3_2.xslt")));
             verificador.BlockUpdate(cadena, 0, cadena.Length);
             Assert.True(verificador.VerifySignature(Convert.FromBase64String(raiz.GetAttribute("sello"))));
 

@@ -131,8 +131,8 @@ namespace BrileTra
         {
             String rutaComprobanteXML,
                     CadenaComprobante,
-                    ma,
-                    rutacerx,
+                    rutaArchivo,
+                    rutaXmlFirmado,
                     rutacadenax,
                     errorStr,
                     urlws;
@@ -154,15 +154,15 @@ namespace BrileTra
                 mRutaArchivo = path + nombreArchivo;
             }
 
-            ma = mRutaArchivo;
+            rutaArchivo = mRutaArchivo;
             // Same folder and base name, with the extension forced to .xml. For example,
             // "C:\f\A.txt" gives "C:\f\A.xml". The signed output goes here, and the stamped result
             // later overwrites it.
-            rutacerx = Path.GetDirectoryName(ma) + "\\" + Path.GetFileNameWithoutExtension(ma) + ".xml";
+            rutaXmlFirmado = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
             try
             {
-                SDKResult = Sat.SignXml(rutacerx, ma, mRutaKey, mPwdKey, mRutaCer, SignOptions.Default);
-                CadenaComprobante = Sat.MakePipeStringFromXml(rutacerx);
+                SDKResult = Sat.SignXml(rutaXmlFirmado, rutaArchivo, mRutaKey, mPwdKey, mRutaCer, SignOptions.Default);
+                CadenaComprobante = Sat.MakePipeStringFromXml(rutaXmlFirmado);
                 if (mGuardarLog)
                 {
                        rutacadenax = Application.StartupPath + "\\Log_CadenaOriginal.txt";
@@ -175,10 +175,10 @@ namespace BrileTra
 
                     // On failure, validateXml has already set m_Success and the description, so
                     // the method just stops.
-                    if (!Modulo.validateXml(rutacerx, ref this.m_Success, ref this.mDescripcionError))
+                    if (!Modulo.validateXml(rutaXmlFirmado, ref this.m_Success, ref this.mDescripcionError))
                         return;
 
-                    FileStream IFS = new FileStream(rutacerx,
+                    FileStream IFS = new FileStream(rutaXmlFirmado,
                             FileMode.Open);
                     // The signed file is read as UTF-8, so the text sent matches the encoding the
                     // signature was computed over.
@@ -203,10 +203,10 @@ namespace BrileTra
                     }
 
 
-                    rutaComprobanteXML = Path.GetDirectoryName(ma) + "\\" + Path.GetFileNameWithoutExtension(ma) + ".xml";
+                    rutaComprobanteXML = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
                     mack = acuse.Xml;
                     Modulo.ConstruirArchivoTexto(rutaComprobanteXML, mack, ref this.mDescripcionError);
-                    CadenaComprobante = Sat.MakePipeStringFromXml(rutacerx);
+                    CadenaComprobante = Sat.MakePipeStringFromXml(rutaXmlFirmado);
 
                     if (mCFDSDK)
                         mack = acuse.Xml;
@@ -234,7 +234,7 @@ namespace BrileTra
                     cadenaOriginal = "",
                     sello = "",
                     certificado = "",
-                    rutaUno,
+                    rutaArchivo,
                     rutaCadena,
                     rutaXSLT,
                     ubicacionSello = "",
@@ -249,9 +249,9 @@ namespace BrileTra
             try
             {
                 certificado = "";
-                rutaUno = mRutaArchivo;
-                rutaComprobanteXML = Path.GetDirectoryName(rutaUno) + "\\" + Path.GetFileNameWithoutExtension(rutaUno) + ".xml";
-                xmlComprobante = File.ReadAllText(rutaUno);
+                rutaArchivo = mRutaArchivo;
+                rutaComprobanteXML = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
+                xmlComprobante = File.ReadAllText(rutaArchivo);
 
                 // Retention documents are recognised by the prefixed root name. The index can't be
                 // 0 because the name always follows "<".
@@ -274,13 +274,13 @@ namespace BrileTra
                 // The original string is computed from the file on disk, before any seal is
                 // written. Only the in-memory copy is sealed and sent; the stamped result then
                 // overwrites the .xml of the same name.
-                cadenaOriginal = sel.ObtenerCadenaOriginal(rutaUno, rutaXSLT);
+                cadenaOriginal = sel.ObtenerCadenaOriginal(rutaArchivo, rutaXSLT);
                 sello = sel.SellaCadena(mRutaKey, mPwdKey, cadenaOriginal);
                 sel.CertificadoBase64(mRutaCer, ref certificado);
 
                 //Guarda sello y certificado en el Xml
                 XmlDocument xmldocument = new XmlDocument();
-                xmldocument.Load(rutaUno);
+                xmldocument.Load(rutaArchivo);
                 XPathNavigator navigator = xmldocument.CreateNavigator();
                 XmlNamespaceManager namespaces = new XmlNamespaceManager(navigator.NameTable);
                 namespaces.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/3");
@@ -326,8 +326,8 @@ namespace BrileTra
                 if (mGuardarLog)
                 {
                     rutaCadena = Application.StartupPath + "\\Log_RutaXmltxt";
-                    Modulo.ConstruirArchivoTexto(rutaCadena, rutaUno, ref this.mDescripcionError);
-                    rutaComprobanteXML = Path.GetDirectoryName(rutaUno) + "\\" + Path.GetFileNameWithoutExtension(rutaUno) + ".xml";
+                    Modulo.ConstruirArchivoTexto(rutaCadena, rutaArchivo, ref this.mDescripcionError);
+                    rutaComprobanteXML = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
                     rutaCadena = Application.StartupPath + "\\Log_RutaXmltxt";
                     Modulo.ConstruirArchivoTexto(rutaCadena, rutaComprobanteXML, ref this.mDescripcionError);
                     rutaCadena = Application.StartupPath + "\\Log_Mack.txt";
@@ -367,13 +367,13 @@ namespace BrileTra
             String rutaComprobanteXML,
                     CadenaComprobante,
                     errorStr,
-                    ma,
+                    rutaArchivo,
                     rutacadenax;
 
             TimbreCFDI WSTimbre = new TimbreCFDI(urlws);
             IOAcuseTimbradoCfdi acuse = new IOAcuseTimbradoCfdi();
-            ma = mRutaArchivo;
-            rutaComprobanteXML = Path.GetDirectoryName(ma) + "\\" + Path.GetFileNameWithoutExtension(ma) + ".xml";
+            rutaArchivo = mRutaArchivo;
+            rutaComprobanteXML = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
             try
             {
 
@@ -401,7 +401,7 @@ namespace BrileTra
                     acuse = WSTimbre.ObtenerCFDI(mUser, mpwd, xmlans);
                 }
 
-                rutaComprobanteXML = Path.GetDirectoryName(ma) + "\\" + Path.GetFileNameWithoutExtension(ma) + ".xml";
+                rutaComprobanteXML = Path.GetDirectoryName(rutaArchivo) + "\\" + Path.GetFileNameWithoutExtension(rutaArchivo) + ".xml";
                 mack = acuse.Xml;
                 //Agrega la Addenda si es que viene y Guarda el xml
                 Modulo.GuardarCFDIConAddenda(rutaComprobanteXML, mRutaArchivoAddenda, mack, ref this.mDescripcionError);
@@ -432,7 +432,7 @@ namespace BrileTra
                 string rutaPfx;
 
 
-                string RutaXml = File.ReadAllText(mRutaXMLCFDI);
+                string xmlCFDI = File.ReadAllText(mRutaXMLCFDI);
 
                 string total;
                 string rfcrec;
@@ -441,14 +441,14 @@ namespace BrileTra
                 // Receptor elements the last one wins, and with none the RFC stays empty.
                 if (mRfcReceptor == "")
                 {
-                    System.Xml.XmlDocument doc4 = new XmlDocument();
-                    doc4.Load(mRutaXMLCFDI);
-                    XmlNodeList elemCFDI = doc4.GetElementsByTagName("cfdi:Comprobante");
+                    System.Xml.XmlDocument docCFDI = new XmlDocument();
+                    docCFDI.Load(mRutaXMLCFDI);
+                    XmlNodeList elemCFDI = docCFDI.GetElementsByTagName("cfdi:Comprobante");
                     total = ((XmlElement)elemCFDI[0]).GetAttribute("Total");
-                    XmlNodeList elemCFDIRec = doc4.GetElementsByTagName("cfdi:Comprobante");
-                    XmlNodeList elemList4 = ((XmlElement)elemCFDIRec[0]).GetElementsByTagName("cfdi:Receptor");
+                    XmlNodeList elemCFDIRec = docCFDI.GetElementsByTagName("cfdi:Comprobante");
+                    XmlNodeList elemReceptor = ((XmlElement)elemCFDIRec[0]).GetElementsByTagName("cfdi:Receptor");
                     rfcrec = "";
-                    foreach (XmlElement element in elemList4)
+                    foreach (XmlElement element in elemReceptor)
                     {
                         rfcrec = element.GetAttribute("Rfc");                    
                     }

@@ -133,9 +133,7 @@ namespace BrileTra
                     CadenaComprobante,
                     rutaArchivo,
                     rutaXmlFirmado,
-                    rutacadenax,
-                    errorStr,
-                    urlws;
+                    rutacadenax;
 
             int SDKResult;
 
@@ -238,8 +236,7 @@ namespace BrileTra
                     rutaCadena,
                     rutaXSLT,
                     ubicacionSello = "",
-                    ubicacionCertificado = "",
-                    urlws;
+                    ubicacionCertificado = "";
             int pos;
 
             TimbreCFDI WSTimbre = new TimbreCFDI(mRutaWebService);
@@ -366,7 +363,6 @@ namespace BrileTra
 
             String rutaComprobanteXML,
                     CadenaComprobante,
-                    errorStr,
                     rutaArchivo,
                     rutacadenax;
 
@@ -488,7 +484,7 @@ namespace BrileTra
                     losFolios[0].MotivoCancelacion = mMotivoCancelacion;
                     // A replacement folio is attached only when a non-empty one was given.
                     if (mUuidSustitucion != null && mUuidSustitucion != "")
-                        losFolios[0].FolioSustitucion = new Nullable<Guid>(Guid.Parse(mUuidSustitucion));
+                        losFolios[0].FolioSustitucion = Guid.Parse(mUuidSustitucion);
 
                     _log.Write("Antes de cancelar: ", LogMessageType.Info);
                     if (mModoPruebas)
@@ -520,18 +516,18 @@ namespace BrileTra
 
                     // Builds a plain-text summary block with one CRLF-separated line per field.
                     // The values are inserted exactly as the service returned them.
-                    string ResPAC = "<RespuestaPac>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<CodigoEstatus>" + RespFolio.CodigoEstatus + "</CodigoEstatus>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<EsCancelable>" + RespFolio.EsCancelable + "</EsCancelable>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<Estado>" + RespFolio.Estado + "</Estado>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<EstatusCancelacion>" + RespFolio.EstatusCancelacion + "</EstatusCancelacion>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<EstatusUUID>" + RespFolio.EstatusUUID + "</EstatusUUID>" + Convert.ToChar(13) + Convert.ToChar(10)
-                        + "<UUID>" + RespFolio.UUID + "</UUID>" + Convert.ToChar(13) + Convert.ToChar(10)
+                    string ResPAC = "<RespuestaPac>\r\n"
+                        + "<CodigoEstatus>" + RespFolio.CodigoEstatus + "</CodigoEstatus>\r\n"
+                        + "<EsCancelable>" + RespFolio.EsCancelable + "</EsCancelable>\r\n"
+                        + "<Estado>" + RespFolio.Estado + "</Estado>\r\n"
+                        + "<EstatusCancelacion>" + RespFolio.EstatusCancelacion + "</EstatusCancelacion>\r\n"
+                        + "<EstatusUUID>" + RespFolio.EstatusUUID + "</EstatusUUID>\r\n"
+                        + "<UUID>" + RespFolio.UUID + "</UUID>\r\n"
                         + "</RespuestaPac>";
 
                     // Ack holds the acuse, then a CRLF, then the summary. The file on disk
                     // receives only the acuse.
-                    mack = respuesta.AcuseXML + Convert.ToChar(13) + Convert.ToChar(10) + ResPAC;
+                    mack = respuesta.AcuseXML + "\r\n" + ResPAC;
                     Modulo.ConstruirArchivoTexto(mRutaArchivo, respuesta.AcuseXML, ref mDescripcionError);
                 }
                 else
@@ -568,6 +564,6 @@ namespace BrileTra
             mRutaRetencionesPruebas = Sat.GetXmlAttribute(datosRutaXml, "RetencionesPruebas", "INVOICEONE");
             mRutaRetencionesProd = Sat.GetXmlAttribute(datosRutaXml, "RetencionesProd", "INVOICEONE");
         }
-        #endregion region
+        #endregion
     }
 }
